@@ -67,7 +67,7 @@ public class StageManager : MonoBehaviour {
 		// This check and the ones below are separate ifs, not an else chain. If more than one
 		// level's access value is nonzero, several blocks run in the same frame and each one
 		// writes its own keys.
-		if (gmanger.Lvlend) {
+		if (gmanger.levelended) {
 			
 			//level 1 stage 1 stars
 			if (stagelvl1access == 1) {//changes the menu making new stages accessible
@@ -115,12 +115,12 @@ public class StageManager : MonoBehaviour {
 
 
 
-			} else if (!gmanger.Lvlend) {
+			} else if (!gmanger.levelended) {
 
 			}
 		}
 		//level 1  stage 2 stars
-		if (gmanger.Lvlend) {
+		if (gmanger.levelended) {
 			// Level 1 stage 2 uses the same tier rules as stage 1 but writes its stars to
 			// "lvlStge2Stars".
 			if(stagelvl1access == 2){
@@ -156,11 +156,11 @@ public class StageManager : MonoBehaviour {
 					initialStage2Score = gmanger.finalScore;
 				}
 			} 
-		} else if (!gmanger.Lvlend) {
+		} else if (!gmanger.levelended) {
 			
 		}
 		//level 1 stage 3 stars
-		if (gmanger.Lvlend) {
+		if (gmanger.levelended) {
 			// Level 1 stage 3 follows the same pattern and saves to "lvlStge3Stars".
 			if(stagelvl1access == 3){
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
@@ -188,11 +188,11 @@ public class StageManager : MonoBehaviour {
 					initialStage2Score = gmanger.finalScore;
 				}
 			} 
-		} else if (!gmanger.Lvlend) {
+		} else if (!gmanger.levelended) {
 			
 		}
 		//level 1 stage 4 stars
-		if (gmanger.Lvlend && stagelvl1access == 4) {
+		if (gmanger.levelended && stagelvl1access == 4) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
@@ -221,7 +221,7 @@ public class StageManager : MonoBehaviour {
 			} 
 
 		//level 1 stage 5 stars
-		if (gmanger.Lvlend && stagelvl1access == 5) {
+		if (gmanger.levelended && stagelvl1access == 5) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
@@ -250,7 +250,7 @@ public class StageManager : MonoBehaviour {
 			} 
 
 		//level 2 stage 1 stars
-		if (gmanger.Lvlend && stagelvl2access== 1) {
+		if (gmanger.levelended && stagelvl2access== 1) {
 			// This is a plain overwrite with no comparison, so a later block that writes a lower
 			// value lowers the unlock again.
 			PlayerPrefs.SetInt("lvl1access",2); //updates the currently accessable stages
@@ -283,7 +283,7 @@ public class StageManager : MonoBehaviour {
 			}
 			} 
 		//level 2 stage 2 stars
-		if (gmanger.Lvlend && stagelvl2access == 2) {
+		if (gmanger.levelended && stagelvl2access == 2) {
 			if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 							strcount.ThreeStar();
 				lvl2stge2star3 ();
@@ -310,7 +310,7 @@ public class StageManager : MonoBehaviour {
 			}
 			} 
 		//level 2 stage 3 stars
-		if (gmanger.Lvlend && stagelvl2access == 3) {
+		if (gmanger.levelended && stagelvl2access == 3) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
@@ -338,7 +338,7 @@ public class StageManager : MonoBehaviour {
 			}
 			} 
 		//level 2 stage 4 stars
-		if (gmanger.Lvlend && stagelvl2access == 4) {
+		if (gmanger.levelended && stagelvl2access == 4) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
@@ -366,7 +366,7 @@ public class StageManager : MonoBehaviour {
 			}
 			} 
 		//level 2 stage 5 stars
-		if (gmanger.Lvlend && stagelvl2access == 5) {
+		if (gmanger.levelended && stagelvl2access == 5) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
@@ -394,7 +394,7 @@ public class StageManager : MonoBehaviour {
 			}
 			} 
 		//level 3 stage 1 stars
-		if (gmanger.Lvlend && stagelvl3access== 1) {//changes the menu making new stages accessible
+		if (gmanger.levelended && stagelvl3access== 1) {//changes the menu making new stages accessible
 			PlayerPrefs.SetInt("lvl1access",3);
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
@@ -427,7 +427,7 @@ public class StageManager : MonoBehaviour {
 
 			} 
 		//level 3 stage 2 stars
-		if (gmanger.Lvlend && stagelvl3access == 2) {
+		if (gmanger.levelended && stagelvl3access == 2) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
@@ -455,7 +455,7 @@ public class StageManager : MonoBehaviour {
 			}
 			} 
 		//level 3 stage 3 stars
-		if (gmanger.Lvlend && stagelvl3access == 3) {
+		if (gmanger.levelended && stagelvl3access == 3) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
@@ -484,7 +484,7 @@ public class StageManager : MonoBehaviour {
 			}
 			} 
 		//level 3 stage 4 stars
-		if (gmanger.Lvlend && stagelvl3access == 4) {
+		if (gmanger.levelended && stagelvl3access == 4) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
@@ -513,7 +513,7 @@ public class StageManager : MonoBehaviour {
 			}
 			} 
 		//level 3 stage 5 stars
-		if (gmanger.Lvlend && stagelvl3access == 5) {
+		if (gmanger.levelended && stagelvl3access == 5) {
 
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
