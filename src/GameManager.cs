@@ -151,6 +151,7 @@ public class GameManager : MonoBehaviour {
     {
         Menucanvas.SetActive(true);
         YouwinPannel.SetActive(true);
+        fspawner.FDisplay();
 
     }
     IEnumerator GameoverIn(float delay)
