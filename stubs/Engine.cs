@@ -29,6 +29,8 @@ namespace UnityEngine
 		/// <summary>The build index of the running scene, -1 before the first load.</summary>
 		public static int Level { get; private set; } = -1;
 		public static bool QuitRequested { get; internal set; }
+		/// <summary>False from a scene's load until its first frame.</summary>
+		public static bool SceneStarted { get; private set; }
 		public static IEnumerable<GameObject> Scene => objects;
 
 		public static void Register(int index, Action build) => builders[index] = build;
@@ -46,6 +48,7 @@ namespace UnityEngine
 			destroys.Clear();
 			pendingLevel = null;
 			Level = index;
+			SceneStarted = false;
 			Console.WriteLine("[scene " + index + " loaded]");
 			building = true;
 			try
@@ -91,16 +94,21 @@ namespace UnityEngine
 				Frame();
 		}
 
-		public static void Frame()
+		/// <summary>
+		/// One frame: bodies move, Start runs once for each new behaviour, trigger messages go out,
+		/// the host's input (a UI event) is handled, then Update, coroutines, delayed destroys and a
+		/// pending scene load.
+		/// </summary>
+		public static void Frame(Action input = null)
 		{
 			frame++;
+			SceneStarted = true;
 			Time.deltaTime = Step * Time.timeScale;
 			Time.time += Time.deltaTime;
 			(down, pressed) = (pressed, down);
 			pressed.Clear();
 			foreach (var body in Live<Rigidbody2D>())
 				body.transform.position += (Vector3)(body.velocity * Time.deltaTime);
-			Triggers();
 			foreach (var behaviour in Live<MonoBehaviour>())
 			{
 				if (!behaviour.started && Runs(behaviour))
@@ -109,6 +117,8 @@ namespace UnityEngine
 					Call(behaviour, "Start");
 				}
 			}
+			Triggers();
+			input?.Invoke();
 			foreach (var behaviour in Live<MonoBehaviour>())
 			{
 				if (behaviour.started && Runs(behaviour))
