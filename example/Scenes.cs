@@ -144,7 +144,7 @@ public static class Scenes
 		foreach (var level in new[] { "Level1", "level2", "level3", "level4", "level5" })
 			Field(level, levels, true);
 		for (var level = 1; level <= 5; level++)
-			Field("unlockedlvl" + level, levels);
+			Field("unlockedlvl" + level, levels).SetActive(false);
 
 		var stages = Field("level1stagecanvas", null);
 		var panels = new GameObject[6];
