@@ -41,12 +41,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void Load(int index)
 		{
-			foreach (var go in objects.ToArray())
-				Remove(go);
-			contacts.Clear();
-			routines.Clear();
-			destroys.Clear();
-			pendingLevel = null;
+			Unload();
 			Level = index;
 			SceneStarted = false;
 			Console.WriteLine("[scene " + index + " loaded]");
@@ -141,19 +136,24 @@ namespace UnityEngine
 		/// <summary>Clears the engine's state between tests: the engine is static.</summary>
 		public static void Reset()
 		{
-			foreach (var go in objects.ToArray())
-				Remove(go);
+			Unload();
 			builders.Clear();
-			contacts.Clear();
-			routines.Clear();
-			destroys.Clear();
 			pressed.Clear();
-			pendingLevel = null;
 			Level = -1;
 			QuitRequested = false;
 			Time.time = 0;
 			Time.timeScale = 1;
 			AudioListener.volume = 1;
+		}
+
+		static void Unload()
+		{
+			foreach (var go in objects.ToArray())
+				Remove(go);
+			contacts.Clear();
+			routines.Clear();
+			destroys.Clear();
+			pendingLevel = null;
 		}
 
 		internal static void Add(GameObject go) => objects.Add(go);

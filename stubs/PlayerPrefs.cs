@@ -18,25 +18,8 @@ namespace UnityEngine
 		public static int GetInt(string key) => Values.Ints.TryGetValue(key, out var value) ? value : 0;
 		public static string GetString(string key) => Values.Strings.TryGetValue(key, out var value) ? value : "";
 
-		public static void SetInt(string key, int value)
-		{
-			if (GetInt(key) != value || !Values.Ints.ContainsKey(key))
-			{
-				Values.Strings.Remove(key);
-				Values.Ints[key] = value;
-				Save();
-			}
-		}
-
-		public static void SetString(string key, string value)
-		{
-			if (GetString(key) != value || !Values.Strings.ContainsKey(key))
-			{
-				Values.Ints.Remove(key);
-				Values.Strings[key] = value;
-				Save();
-			}
-		}
+		public static void SetInt(string key, int value) => Set(Values.Ints, Values.Strings, key, value);
+		public static void SetString(string key, string value) => Set(Values.Strings, Values.Ints, key, value);
 
 		public static void DeleteAll()
 		{
@@ -61,6 +44,16 @@ namespace UnityEngine
 				}
 				return saved;
 			}
+		}
+
+		/// <summary>A key holds one type at a time; the file is written only when a value changes.</summary>
+		static void Set<T, TOther>(Dictionary<string, T> into, Dictionary<string, TOther> other, string key, T value)
+		{
+			if (into.TryGetValue(key, out var old) && Equals(old, value))
+				return;
+			other.Remove(key);
+			into[key] = value;
+			Save();
 		}
 
 		static void Save() => File.WriteAllText(Path, JsonSerializer.Serialize(saved, new JsonSerializerOptions { WriteIndented = true }));
