@@ -35,7 +35,6 @@ public class Bikespawner : MonoBehaviour {
 		if (other.tag == "Player") 
 		{
 
-			spawnbiker = false;
 		}
 	}
 }

@@ -74,7 +74,8 @@ public class GameManager : MonoBehaviour {
         Htext.text = string.Empty + finalHeartScore;
         
         // Death and level end both play the Outro on the controls and score panel, stop score
-        // counting, then open their panel after 2 seconds of game time.
+        // counting, then open their panel after 2 seconds of game time. Each flag is cleared once
+        // read, so each panel is started once.
         if (Dspawn.isDead)
         {
            anim.SetTrigger("Outro");
@@ -82,6 +83,7 @@ public class GameManager : MonoBehaviour {
            Score.scoreCounter = Score.theScore;
            Score.startcounting = false;
             StartCoroutine(GameoverIn(2f));
+            Dspawn.isDead = false;
         }
 
         if (lvlend.LevelEnd)
@@ -92,6 +94,7 @@ public class GameManager : MonoBehaviour {
             levelended = true;
             Score.startcounting = false;
             StartCoroutine(Youwin(2f));
+            lvlend.LevelEnd = false;
         }
 
 	}

@@ -56,12 +56,12 @@ public class LevelEnder : MonoBehaviour {
         }
     }
     /// <summary>
-    /// LevelEnd is cleared on every stay callback, so it reads true only briefly after entry.
+    /// Leaves LevelEnd to GameManager, which clears it once read: a stay callback can come before
+    /// the first Update after entry.
     /// </summary>
     void OnTriggerStay2D(Collider2D other){
 
         if(other.tag == "PlayerStopper"){
-            LevelEnd = false;
         }
     }
 

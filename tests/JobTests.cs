@@ -218,6 +218,8 @@ public class JobTests : Play
 		Assert.True(Playing("GameOverSound"));
 		Do("wait 1");
 		Assert.True(Shown("GameoverPanel"));
+		Do("click GameManager Volumesetting");
+		Assert.True(Shown("VolumeSettings"));
 	}
 
 	[Fact]
