@@ -47,12 +47,14 @@ public class StageManager : MonoBehaviour {
 		gmanger = gamemanager.GetComponent<GameManager> ();
 		strcount = Starcount.GetComponent<Starcounter> ();
 
+		// Only this stage's level keeps its saved choice, so its end awards no stage of another level.
+		int level = (gmanger.stagereload - 5) / 5 + 1;
 		//level 1 stages access
-		stagelvl1access = PlayerPrefs.GetInt ("lvl1Stgeaccess");
+		stagelvl1access = level == 1 ? PlayerPrefs.GetInt ("lvl1Stgeaccess") : 0;
 		//level 2 stages access
-		stagelvl2access = PlayerPrefs.GetInt ("lvl2Stgeaccess");
+		stagelvl2access = level == 2 ? PlayerPrefs.GetInt ("lvl2Stgeaccess") : 0;
 		//level 3 stages access
-		stagelvl3access = PlayerPrefs.GetInt ("lvl3Stgeaccess");
+		stagelvl3access = level == 3 ? PlayerPrefs.GetInt ("lvl3Stgeaccess") : 0;
 		//level 4 stages access
 		stagelvl4access = PlayerPrefs.GetInt ("lvl4Stgeaccess");
 		//level 5 stages access
@@ -64,17 +66,16 @@ public class StageManager : MonoBehaviour {
 	void Update () {
 
 
-		// This check and the ones below are separate ifs, not an else chain. If more than one
-		// level's access value is nonzero, several blocks run in the same frame and each one
-		// writes its own keys.
+		// This check and the ones below are separate ifs, not an else chain. Start leaves only
+		// this stage's level access value nonzero, so one block runs.
 		if (gmanger.levelended) {
 			
 			//level 1 stage 1 stars
 			if (stagelvl1access == 1) {//changes the menu making new stages accessible
 				// Writes the menu unlock key, not the "lvl1Stgeaccess" key read in Start; the
 				// value 1 is the earliest unlock step, and the level 2 and level 3 blocks raise it
-				// to 2 and 3.
-				PlayerPrefs.SetInt("lvl1access",1);
+				// to 2 and 3. A higher saved step is kept.
+				PlayerPrefs.SetInt("lvl1access",Mathf.Max(1, PlayerPrefs.GetInt("lvl1access")));
 				// Tiers are tested from three stars down, so the first tier whose two goals are
 				// both met wins. For example, with score goals 100, 200, 300 and heart goals 1, 2,
 				// 3, a score of 250 with 3 hearts fails the three-star score goal and earns two
@@ -251,9 +252,9 @@ public class StageManager : MonoBehaviour {
 
 		//level 2 stage 1 stars
 		if (gmanger.levelended && stagelvl2access== 1) {
-			// This is a plain overwrite with no comparison, so a later block that writes a lower
-			// value lowers the unlock again.
-			PlayerPrefs.SetInt("lvl1access",2); //updates the currently accessable stages
+			// Keeps the higher of the saved and the new unlock, so replaying an earlier level never
+			// locks a later one again.
+			PlayerPrefs.SetInt("lvl1access",Mathf.Max(2, PlayerPrefs.GetInt("lvl1access"))); //updates the currently accessable stages
 				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl2stge1star3 ();
@@ -268,8 +269,8 @@ public class StageManager : MonoBehaviour {
 				lvl2stge1star1 ();
 				}
 				else  {
-					// No stars is still saved as 0 unless the stage already has three stars, so a
-					// weaker run can lower a saved one or two star result.
+					// No stars is saved as 0 only while the stage has none, as a weaker run never
+					// lowers a saved result.
 					strcount.zeroStar(); //if score is not met no star shall be unlocked
 				lvl2stge1star0 ();
 				}
@@ -548,9 +549,9 @@ public class StageManager : MonoBehaviour {
 	//all following methods deal with saving the stars from each stage aquired 
 
 	public void oneStarlevel1(){
-		// Compares against LevelManager's copy of the count rather than reading PlayerPrefs again,
-		// so the guard relies on that copy having been loaded before this stage ended.
-		if (LevelManager.starscorestage1 == 3) {
+		// Reads the saved count, so a better result from an earlier run, even one in this scene
+		// before a restart, is never lowered.
+		if (PlayerPrefs.GetInt("Stge1Stars") > 1) {
 			
 		} else {
 			// Each stage has its own key. A star count saved under a name other than the one the
@@ -561,7 +562,7 @@ public class StageManager : MonoBehaviour {
 		
 	}
 	public void oneStarlevel2(){
-		if (LevelManager.starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt("Stge1Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt("Stge1Stars", 2);
@@ -570,7 +571,7 @@ public class StageManager : MonoBehaviour {
 		
 	}
 	public void oneStarlevel3(){
-		if (LevelManager.starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt("Stge1Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt("Stge1Stars", 3);
@@ -579,7 +580,7 @@ public class StageManager : MonoBehaviour {
 		
 	}
 	public void oneStarlevel0(){
-		if (LevelManager.starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt("Stge1Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt("Stge1Stars", 0);
@@ -589,7 +590,7 @@ public class StageManager : MonoBehaviour {
 	}
 	//level 1 stage 2 stars
 	public void twondstagestar1lvl1(){
-		if (LevelManager.starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt("lvlStge2Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt("lvlStge2Stars",1);
@@ -598,7 +599,7 @@ public class StageManager : MonoBehaviour {
 		
 	}
 	public void twostagestar2lvl1(){
-		if (LevelManager.starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt("lvlStge2Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt("lvlStge2Stars",2);
@@ -606,7 +607,7 @@ public class StageManager : MonoBehaviour {
 
 	}
 	public void twostagestar3lvl1(){
-		if (LevelManager.starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt("lvlStge2Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt("lvlStge2Stars",3);
@@ -616,7 +617,7 @@ public class StageManager : MonoBehaviour {
 	/// Saves zero stars for level 1 stage 2, even though the name ends in "lvl0".
 	/// </summary>
 	public void twostagestar2lvl0(){
-		if (LevelManager.starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt("lvlStge2Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt("lvlStge2Stars",0);
@@ -625,7 +626,7 @@ public class StageManager : MonoBehaviour {
 	}  
 	//level 1 stage 3 stars
 	public void lvl1stage3star1(){
-		if (LevelManager.starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt("lvlStge3Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt("lvlStge3Stars",1);
@@ -633,7 +634,7 @@ public class StageManager : MonoBehaviour {
 
 	}  
 	public void lvl1stage3star2(){
-		if (LevelManager.starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt("lvlStge3Stars") == 3) {
 			
 		} else{
 			PlayerPrefs.SetInt("lvlStge3Stars",2);
@@ -641,7 +642,7 @@ public class StageManager : MonoBehaviour {
 
 	}  
 	public void lvl1stage3star3(){
-		if (LevelManager.starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt("lvlStge3Stars") == 3) {
 			
 		} else{
 			PlayerPrefs.SetInt("lvlStge3Stars",3);
@@ -649,7 +650,7 @@ public class StageManager : MonoBehaviour {
 
 	} 
 	public void lvl1stage3star0(){
-		if (LevelManager.starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt("lvlStge3Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt("lvlStge3Stars",0);
@@ -658,7 +659,7 @@ public class StageManager : MonoBehaviour {
 	}     
 	//level 1 stage 4 stars
 	public void lvl1stage4star1(){
-		if (LevelManager.starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lvlStge4Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lvlStge4Stars", 1);
@@ -667,7 +668,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl1stage4star2(){
-		if (LevelManager.starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lvlStge4Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lvlStge4Stars", 2);
@@ -676,7 +677,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl1stage4star3(){
-		if (LevelManager.starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lvlStge4Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lvlStge4Stars", 3);
@@ -685,7 +686,7 @@ public class StageManager : MonoBehaviour {
 		
 	}             
 	public void lvl1stage4star0(){
-		if (LevelManager.starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lvlStge4Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lvlStge4Stars", 0);
@@ -695,7 +696,7 @@ public class StageManager : MonoBehaviour {
 		}
 	//level 1 stage 5 stars
 	public void lvl1stage5star1(){
-		if (LevelManager.starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lvlStge5Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lvlStge5Stars", 1);
@@ -704,7 +705,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl1stage5star2(){
-		if (LevelManager.starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lvlStge5Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lvlStge5Stars", 2);
@@ -713,7 +714,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl1stage5star3(){
-		if (LevelManager.starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lvlStge5Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lvlStge5Stars", 3);
@@ -722,7 +723,7 @@ public class StageManager : MonoBehaviour {
 		
 	}             
 	public void lvl1stage5star0(){
-		if (LevelManager.starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lvlStge5Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lvlStge5Stars", 0);
@@ -732,7 +733,7 @@ public class StageManager : MonoBehaviour {
 	}
 	//level 2 stage 1 stars
 	public void lvl2stge1star1(){
-		if (LevelManager.lvl2starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge1Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge1Stars", 1);
@@ -741,7 +742,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl2stge1star2(){
-		if (LevelManager.lvl2starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge1Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge1Stars", 2);
@@ -750,7 +751,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl2stge1star3(){
-		if (LevelManager.lvl2starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge1Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge1Stars", 3);
@@ -758,7 +759,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl2stge1star0(){
-		if (LevelManager.lvl2starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge1Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge1Stars", 0);
@@ -768,7 +769,7 @@ public class StageManager : MonoBehaviour {
 	}
 	//level 2 stage 2 stars   
 	public void lvl2stge2star1(){
-		if (LevelManager.lvl2starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge2Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge2Stars", 1);
@@ -777,7 +778,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl2stge2star2(){
-		if (LevelManager.lvl2starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge2Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge2Stars", 2);
@@ -786,7 +787,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl2stge2star3(){
-		if (LevelManager.lvl2starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge2Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge2Stars", 3);
@@ -794,7 +795,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl2stge2star0(){
-		if (LevelManager.lvl2starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge2Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge2Stars", 0);
@@ -804,7 +805,7 @@ public class StageManager : MonoBehaviour {
 	} 
 	//level 2 stage 3 stars
 	public void lvl2stge3star1(){
-		if (LevelManager.lvl2starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge3Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge3Stars", 1);
@@ -813,7 +814,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl2stge3star2(){
-		if (LevelManager.lvl2starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge3Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge3Stars", 2);
@@ -822,7 +823,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl2stge3star3(){
-		if (LevelManager.lvl2starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge3Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge3Stars", 3);
@@ -830,7 +831,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl2stge3star0(){
-		if (LevelManager.lvl2starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge3Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge3Stars", 0);
@@ -840,7 +841,7 @@ public class StageManager : MonoBehaviour {
 	} 
 	//level 2 stage 4 stars
 	public void lvl2stge4star1(){
-		if (LevelManager.lvl2starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge4Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge4Stars", 1);
@@ -849,7 +850,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl2stge4star2(){
-		if (LevelManager.lvl2starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge4Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge4Stars", 2);
@@ -858,7 +859,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl2stge4star3(){
-		if (LevelManager.lvl2starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge4Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge4Stars", 3);
@@ -866,7 +867,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl2stge4star0(){
-		if (LevelManager.lvl2starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge4Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge4Stars", 0);
@@ -875,7 +876,7 @@ public class StageManager : MonoBehaviour {
 	} 
 	//level 2 stage 5 stars
 	public void lvl2stge5star1(){
-		if (LevelManager.lvl2starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge5Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge5Stars", 1);
@@ -884,7 +885,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl2stge5star2(){
-		if (LevelManager.lvl2starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge5Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge5Stars", 2);
@@ -893,7 +894,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl2stge5star3(){
-		if (LevelManager.lvl2starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge5Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge5Stars", 3);
@@ -901,7 +902,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl2stge5star0(){
-		if (LevelManager.lvl2starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lv2Stge5Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv2Stge5Stars", 0);
@@ -912,7 +913,7 @@ public class StageManager : MonoBehaviour {
 
 	//level 3 stage 1 stars
 	public void lvl3stge1star1(){
-		if (LevelManager.lvl3starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge1Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge1Stars", 1);
@@ -921,7 +922,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl3stge1star2(){
-		if (LevelManager.lvl3starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge1Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge1Stars", 2);
@@ -930,7 +931,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl3stge1star3(){
-		if (LevelManager.lvl3starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge1Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge1Stars", 3);
@@ -938,7 +939,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl3stge1star0(){
-		if (LevelManager.lvl3starscorestage1 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge1Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge1Stars", 0);
@@ -948,7 +949,7 @@ public class StageManager : MonoBehaviour {
 	}
 	//level 3 stage 2 stars
 	public void lvl3stge2star1(){
-		if (LevelManager.lvl3starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge2Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge2Stars", 1);
@@ -957,7 +958,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl3stge2star2(){
-		if (LevelManager.lvl3starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge2Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge2Stars", 2);
@@ -966,7 +967,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl3stge2star3(){
-		if (LevelManager.lvl3starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge2Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge2Stars", 3);
@@ -974,7 +975,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl3stge2star0(){
-		if (LevelManager.lvl3starscorestage2 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge2Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge2Stars", 0);
@@ -984,7 +985,7 @@ public class StageManager : MonoBehaviour {
 	} 
 	//level 3 stage 3 stars     
 	public void lvl3stge3star1(){
-		if (LevelManager.lvl3starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge3Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge3Stars", 1);
@@ -993,14 +994,14 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl3stge3star2(){
-		if (LevelManager.lvl3starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge3Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge3Stars", 2);
 		}
 	}             
 	public void lvl3stge3star3(){
-		if (LevelManager.lvl3starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge3Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge3Stars", 3);
@@ -1008,7 +1009,7 @@ public class StageManager : MonoBehaviour {
 		
 	}             
 	public void lvl3stge3star0(){
-		if (LevelManager.lvl3starscorestage3 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge3Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge3Stars", 0);
@@ -1018,7 +1019,7 @@ public class StageManager : MonoBehaviour {
 	} 
 	//level 3 stage 4 stars
 	public void lvl3stge4star1(){
-		if (LevelManager.lvl3starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge4Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge4Stars", 1);
@@ -1027,7 +1028,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl3stge4star2(){
-		if (LevelManager.lvl3starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge4Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge4Stars", 2);
@@ -1036,7 +1037,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl3stge4star3(){
-		if (LevelManager.lvl3starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge4Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge4Stars", 3);
@@ -1044,7 +1045,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl3stge4star0(){
-		if (LevelManager.lvl3starscorestage4 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge4Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge4Stars", 0);
@@ -1053,7 +1054,7 @@ public class StageManager : MonoBehaviour {
 	}
 	//level 3 stage 5 stars
 	public void lvl3stge5star1(){
-		if (LevelManager.lvl3starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge5Stars") > 1) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge5Stars", 1);
@@ -1062,7 +1063,7 @@ public class StageManager : MonoBehaviour {
 		
 	} 
 	public void lvl3stge5star2(){
-		if (LevelManager.lvl3starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge5Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge5Stars", 2);
@@ -1071,7 +1072,7 @@ public class StageManager : MonoBehaviour {
 		
 	}     
 	public void lvl3stge5star3(){
-		if (LevelManager.lvl3starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge5Stars") == 3) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge5Stars", 3);
@@ -1079,7 +1080,7 @@ public class StageManager : MonoBehaviour {
 	}             
 	
 	public void lvl3stge5star0(){
-		if (LevelManager.lvl3starscorestage5 == 3) {
+		if (PlayerPrefs.GetInt ("lv3Stge5Stars") > 0) {
 			
 		} else {
 			PlayerPrefs.SetInt ("lv3Stge5Stars", 0);

@@ -45,35 +45,52 @@ public class StarTests : Play
 		Assert.True(Find("TwoStars").activeSelf);
 	}
 
-	[Fact]
-	public void A_saved_three_star_stage_is_never_lowered()
+	[Theory]
+	[InlineData(3, 2, "NoStar")]
+	[InlineData(2, 6, "OneStar")]
+	public void A_saved_stage_result_is_never_lowered(int saved, float seconds, string shown)
 	{
-		PlayerPrefs.SetInt("lv2Stge4Stars", 3);
+		PlayerPrefs.SetInt("lv2Stge4Stars", saved);
 		Start(3);
 
-		Finish(2, 4, 2);
+		Finish(2, 4, seconds);
+
+		Assert.True(Find(shown).activeSelf);
+		Assert.Equal(saved, PlayerPrefs.GetInt("lv2Stge4Stars"));
+	}
+
+	[Fact]
+	public void A_restarted_stage_keeps_the_result_of_its_earlier_run()
+	{
+		Finish(1, 2, 11);
+		Do("click GameManager Restartlevel", "touch Goer Initiallizer", "wait 2", "touch PlayerStopper LevelEnder", "wait 0.1");
 
 		Assert.True(Find("NoStar").activeSelf);
-		Assert.Equal(3, PlayerPrefs.GetInt("lv2Stge4Stars"));
+		Assert.Equal(2, PlayerPrefs.GetInt("lvlStge2Stars"));
 	}
 
 	[Theory]
-	[InlineData(1)]
-	[InlineData(2)]
-	[InlineData(3)]
-	public void The_first_stage_of_a_level_raises_the_level_unlock(int level)
+	[InlineData(1, 0, 1)]
+	[InlineData(2, 0, 2)]
+	[InlineData(3, 0, 3)]
+	[InlineData(1, 3, 3)]
+	[InlineData(2, 3, 3)]
+	public void The_first_stage_of_a_level_raises_the_level_unlock(int level, int saved, int unlock)
 	{
+		PlayerPrefs.SetInt("lvl1access", saved);
 		Finish(level, 1, 6);
 
-		Assert.Equal(level, PlayerPrefs.GetInt("lvl1access"));
+		Assert.Equal(unlock, PlayerPrefs.GetInt("lvl1access"));
 	}
 
 	[Fact]
-	public void Later_stages_leave_the_level_unlock_alone()
+	public void Later_stages_leave_the_level_unlock_and_the_other_levels_alone()
 	{
+		PlayerPrefs.SetInt("lvl2Stgeaccess", 1);
 		Finish(1, 2, 6);
 
 		Assert.Equal(0, PlayerPrefs.GetInt("lvl1access"));
 		Assert.Equal(1, PlayerPrefs.GetInt("lvlStge2Stars"));
+		Assert.Equal(0, PlayerPrefs.GetInt("lv2Stge1Stars"));
 	}
 }
