@@ -208,7 +208,7 @@ public class Parallax : MonoBehaviour {
 					Vector3 backgroundTargetPos = new Vector3(backgroundTargetPosX,backgroundTargetPosY,item.background.position.z);
 
 					//move our background towards the target position smoothly
-					item.background.position = Vector3.Lerp(item.background.position, backgroundTargetPos, smoothing * Time.deltaTime);
+					item.background.position = Vector3.Lerp(item.background.position, backgroundTargetPos, smoothing);
 				}
 				catch
 				{
@@ -259,7 +259,7 @@ public class Parallax : MonoBehaviour {
 				item.sRenderer = child.gameObject.GetComponent<SpriteRenderer>();
 
 				//assign the sprite size so that our buddies can be aligned, 
-				item.spriteWidth = child.gameObject.GetComponent<SpriteRenderer>().sprite.bounds.size.x * child.localScale.x;
+				item.spriteWidth = child.gameObject.GetComponent<SpriteRenderer>().sprite.bounds.size.x * Mathf.Abs(child.localScale.x);
 				
 				//add this background into the list
 				listContainer.Add(item);

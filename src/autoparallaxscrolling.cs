@@ -213,10 +213,10 @@ public class AutoParallaxScrolling : MonoBehaviour
 					                                   backgroundTargetPosX_y,
 					                                   container.background.position.z);
 					
-					// Only smoothing * deltaTime of the step is applied each frame. For example,
-					// smoothing 1 at 60 fps applies about 1/60 of it.
+					// Only smoothing of the step is applied each frame. For example, smoothing 1
+					// applies all of it at any frame rate.
 					container.background.position = Vector3.Lerp(container.background.position, 
-					                                             backgroundTargetPosX, smoothing * Time.deltaTime);
+					                                             backgroundTargetPosX, smoothing);
 					
 				}catch
 				{
@@ -244,7 +244,7 @@ public class AutoParallaxScrolling : MonoBehaviour
 				container.background = T;
 				container.parallaxScale = T.position.z*-1;
 				container.sRenderer = (T.gameObject).GetComponent<SpriteRenderer>();
-				container.spriteWidth = container.sRenderer.sprite.bounds.size.x * T.localScale.x;
+				container.spriteWidth = container.sRenderer.sprite.bounds.size.x * Mathf.Abs(T.localScale.x);
 				
 				listContainer.Add(container);
 

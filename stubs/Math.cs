@@ -68,6 +68,7 @@ namespace UnityEngine
 	{
 		public static float Lerp(float a, float b, float t) => a + (b - a) * System.Math.Clamp(t, 0, 1);
 		public static int RoundToInt(float f) => (int)System.Math.Round(f);
+		public static float Abs(float f) => System.Math.Abs(f);
 		public static int Max(int a, int b) => System.Math.Max(a, b);
 	}
 

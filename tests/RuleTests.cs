@@ -132,20 +132,28 @@ public class RuleTests : Play
 		Assert.Null(Find("LevelEnder"));
 	}
 
-	/// <summary>Each 20 wide sprite keeps one buddy left and one right of the root nearest the camera.</summary>
+	/// <summary>
+	/// Each 20 wide sprite, mirrored or not, stays the root of its chain with one buddy left and one
+	/// right, and the chain moves half as far as the camera at z 0.5.
+	/// </summary>
 	[Theory]
-	[InlineData("ParallaxFar")]
-	[InlineData("AutoParallaxFar")]
-	public void The_buddy_chain_follows_the_camera(string layer)
+	[InlineData("ParallaxFar", 1)]
+	[InlineData("AutoParallaxFar", 1)]
+	[InlineData("ParallaxFar", -1)]
+	[InlineData("AutoParallaxFar", -1)]
+	public void The_buddy_chain_follows_the_camera(string layer, float scaleX)
 	{
 		int[] Chain() => Engine.Scene.Where(o => o.name.StartsWith(layer))
-			.Select(o => (int)Math.Round(o.transform.position.x / 20) * 20).OrderBy(x => x).ToArray();
-		Start(5);
-		Assert.Equal(new[] { -20, 0, 20 }, Chain());
+			.Select(o => (int)Math.Round(o.transform.position.x)).OrderBy(x => x).ToArray();
+		Engine.Load(5);
+		Find(layer).transform.localScale = new Vector3(scaleX, 1, 1);
+		Engine.Frame();
+		Assert.Equal(new[] { -19, 1, 21 }, Chain());
+		Assert.Equal(1, Find(layer).transform.position.x, 3);
 
 		Do("move Hero 20 0", "wait 0.1");
-		Assert.Equal(new[] { 0, 20, 40 }, Chain());
+		Assert.Equal(new[] { 11, 31, 51 }, Chain());
 		Do("move Hero -20 0", "wait 0.1");
-		Assert.Equal(new[] { -40, -20, 0 }, Chain());
+		Assert.Equal(new[] { -29, -9, 11 }, Chain());
 	}
 }
