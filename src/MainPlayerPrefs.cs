@@ -99,7 +99,6 @@ public class MainPlayerPrefs : MonoBehaviour {
 
     public void confirmname()
     {
-        PlayerPrefs.SetInt("Gplayed",1);
        
        
 
@@ -107,7 +106,7 @@ public class MainPlayerPrefs : MonoBehaviour {
         // the prompt is shown.
         if (placeholder.enabled == false)
         {
-           
+           PlayerPrefs.SetInt("Gplayed",1);
            PlayerPrefs.SetString("Plname",Playerinputname.text);
            Inputcanvas.SetActive(false);
            loadnextscene();
