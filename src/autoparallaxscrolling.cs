@@ -145,7 +145,7 @@ public class AutoParallaxScrolling : MonoBehaviour
 
 			// orthographicSize is half the view height, so this is the half-width. For example, a
 			// size of 5 at 1920x1080 gives about 8.89 units.
-			float screenWidthInUnits = cam.orthographicSize * (float)Screen.width / (float)Screen.height;
+			float screenWidthInUnits = cam.orthographicSize * Screen.width / Screen.height;
 			
 			foreach (var container in listContainer)
 			{
@@ -190,33 +190,33 @@ public class AutoParallaxScrolling : MonoBehaviour
 				try
 				{
 					
-					Vector3 backgroundTargetPosX;
+					Vector3 backgroundTargetPos;
 					// parallaxScale is -z. When the camera moves +1, a sprite at z 0.5 moves +0.5
 					// and lags, while a sprite at z -0.5 moves -0.5.
 					float backgroundParallaxX = (previousCamPosition.x - camTransform.position.x) * container.parallaxScale * scaleX;
 					float backgroundParallaxY = (previousCamPosition.y - camTransform.position.y) * container.parallaxScale * scaleY;
 					
-					float backgroundTargetPosX_x = container.background.position.x;
-					float backgroundTargetPosX_y = container.background.position.y;
+					float backgroundTargetPosX = container.background.position.x;
+					float backgroundTargetPosY = container.background.position.y;
 					
 					if(horizontalParallaxing)
 					{
-						backgroundTargetPosX_x = backgroundTargetPosX_x + backgroundParallaxX;
+						backgroundTargetPosX = backgroundTargetPosX + backgroundParallaxX;
 					}
 					
 					if(verticalParallaxing)
 					{
-						backgroundTargetPosX_y = backgroundTargetPosX_y + backgroundParallaxY;
+						backgroundTargetPosY = backgroundTargetPosY + backgroundParallaxY;
 					}
 					
-					backgroundTargetPosX = new Vector3(backgroundTargetPosX_x,
-					                                   backgroundTargetPosX_y,
-					                                   container.background.position.z);
+					backgroundTargetPos = new Vector3(backgroundTargetPosX,
+					                                  backgroundTargetPosY,
+					                                  container.background.position.z);
 					
 					// Only smoothing of the step is applied each frame. For example, smoothing 1
 					// applies all of it at any frame rate.
 					container.background.position = Vector3.Lerp(container.background.position, 
-					                                             backgroundTargetPosX, smoothing);
+					                                             backgroundTargetPos, smoothing);
 					
 				}catch
 				{
@@ -234,17 +234,17 @@ public class AutoParallaxScrolling : MonoBehaviour
 	
 	private void setUpBackgrounds()
 	{
-		foreach (Transform T in transform)
+		foreach (Transform child in transform)
 		{
 			
 			//Check if the background is a sprite
-			if(T.gameObject.GetComponent<SpriteRenderer>() != null)
+			if(child.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				ParallaxScrollContainer container = new ParallaxScrollContainer();
-				container.background = T;
-				container.parallaxScale = T.position.z*-1;
-				container.sRenderer = (T.gameObject).GetComponent<SpriteRenderer>();
-				container.spriteWidth = container.sRenderer.sprite.bounds.size.x * Mathf.Abs(T.localScale.x);
+				container.background = child;
+				container.parallaxScale = child.position.z*-1;
+				container.sRenderer = (child.gameObject).GetComponent<SpriteRenderer>();
+				container.spriteWidth = container.sRenderer.sprite.bounds.size.x * Mathf.Abs(child.localScale.x);
 				
 				listContainer.Add(container);
 
