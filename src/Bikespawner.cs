@@ -10,8 +10,7 @@ public class Bikespawner : MonoBehaviour {
 
 		if (spawnbiker) 
 		{
-			var b = spawnerlocation.transform.position;
-			Instantiate (Biker, b, Quaternion.identity);
+			Instantiate (Biker, spawnerlocation.transform.position, Quaternion.identity);
 			spawnbiker = false;
 				}
 	}

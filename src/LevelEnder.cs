@@ -40,8 +40,7 @@ public class LevelEnder : MonoBehaviour {
         playgo.Running = false;
         lvlmusic.audio1.Stop();
 
-        Vector3 aldposs = aldenender.transform.position;
-        Instantiate(aldned, aldposs, Quaternion.identity);
+        Instantiate(aldned, aldenender.transform.position, Quaternion.identity);
         LevelEnd = true;
     }
     void OnTriggerEnter2D(Collider2D other){
