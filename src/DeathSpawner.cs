@@ -52,16 +52,16 @@ public class DeathSpawner : MonoBehaviour {
 		if (other.tag == "Enemy") 
 		{
 			SpawnDeath();
-			StartCoroutine (Ggover(1f));
+			StartCoroutine (GameoverSound(1f));
 			// Destroyed at 1.1 s, after the coroutine plays the game-over sound at 1 s, because
 			// destroying the object stops its coroutines.
 			Destroy (gameObject, 1.1f);
 		}
 	}
 
-	IEnumerator Ggover(float dlay)
+	IEnumerator GameoverSound(float delay)
 	{
-		yield return new WaitForSeconds (dlay);
+		yield return new WaitForSeconds (delay);
 		gover.Play ();
 	}
 }

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class GameManager : MonoBehaviour {
 
 	// Use this for initialization
-    private StageManager stgmanger;
+    private StageManager stgmanager;
     public GameObject Stagemanager;
     public GameObject Admob;
     public GameObject Controllers;
@@ -44,7 +44,7 @@ public class GameManager : MonoBehaviour {
         // Time.timeScale survives scene loads, so a restart from a paused menu would otherwise
         // start frozen.
         Time.timeScale = 1;
-        stgmanger = Stagemanager.GetComponent<StageManager>();
+        stgmanager = Stagemanager.GetComponent<StageManager>();
         Htext = FinalHeartscore.GetComponent<Text>();
         Stext = FinalScorer.GetComponent<Text>();
         Qpannel.SetActive(false);
@@ -147,7 +147,7 @@ public class GameManager : MonoBehaviour {
         Menucanvas.SetActive(true);
         volumesettings.SetActive(false);
         GameoverPannel.SetActive(true);
-        stgmanger.oneStarlevel0();
+        stgmanager.oneStarlevel0();
 
     }
     public void Levelcomplete()

@@ -7,7 +7,7 @@ public class LevelEnder : MonoBehaviour {
     private PlayerGoer playgo;
     public GameObject lvlsound;
     public GameObject playerstop;
-    private AudioSource Plyerstop;
+    private AudioSource Stopsound;
     public GameObject WinGme;
     private AudioSource Winsound;
     private levelsound lvlmusic;
@@ -21,7 +21,7 @@ public class LevelEnder : MonoBehaviour {
         lvlmusic = lvlsound.GetComponent<levelsound>();
         herosprite = Hero.GetComponent<SpriteRenderer>();
         playgo = Hero.GetComponent<PlayerGoer>();
-        Plyerstop = playerstop.GetComponent<AudioSource>();
+        Stopsound = playerstop.GetComponent<AudioSource>();
         Winsound = WinGme.GetComponent<AudioSource>();
         
 	}
@@ -47,7 +47,7 @@ public class LevelEnder : MonoBehaviour {
 
         if(other.tag == "PlayerStopper"){
             Endlevel();
-            Plyerstop.Play();
+            Stopsound.Play();
             // The 3 second destroy delay must exceed the 2 second YWin wait, because destroying
             // the object stops its coroutine before the win sound plays.
             Destroy(this.gameObject, 3);

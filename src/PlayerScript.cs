@@ -29,7 +29,7 @@ public class PlayerScript : MonoBehaviour {
         // landing.
         if (Input.GetButtonDown("Jump") && anim.GetBool("Grounded") == true)
         {
-            Jummp();
+            Jump();
             anim.SetBool("Grounded", false);
 
         }
@@ -54,7 +54,7 @@ public class PlayerScript : MonoBehaviour {
 	}
 
 
-    void Jummp()
+    void Jump()
     {
         // An impulse of 400 along up; jump height depends on the Rigidbody2D mass and gravity.
         GetComponent<Rigidbody2D>().AddForce(Vector2.up * jumpForce); 

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Score grows by 10 per second times multiplyer while counting, plus enemyscore.
+/// Score grows by 10 per second times multiplier while counting, plus enemyscore.
 /// </summary>
 public class Scorer : MonoBehaviour {
     public Text dscore;
@@ -11,7 +11,7 @@ public class Scorer : MonoBehaviour {
     
     public int theScore;
     public int enemyscore;
-    int multiplyer = 1;
+    int multiplier = 1;
     public float scoreCounter = 0;
 
     public bool startcounting;
@@ -36,7 +36,7 @@ public class Scorer : MonoBehaviour {
         {
             // Accumulated as float so small per-frame steps are not lost; after 3 seconds this is
             // 30.
-            scoreCounter += 10 * Time.deltaTime * multiplyer;
+            scoreCounter += 10 * Time.deltaTime * multiplier;
             theScore = Mathf.RoundToInt(scoreCounter) + enemyscore;
 
         }

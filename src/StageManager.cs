@@ -27,7 +27,7 @@ public class StageManager : MonoBehaviour {
 	/// </summary>
 	public GameObject Starcount;
 
-	private GameManager gmanger;
+	private GameManager gmanager;
 	private Starcounter strcount;
 
 	//restricted stages
@@ -44,11 +44,11 @@ public class StageManager : MonoBehaviour {
 	void Start () {
 		// Both lookups return null if the component is missing, and every frame of Update would
 		// then throw on the first member access.
-		gmanger = gamemanager.GetComponent<GameManager> ();
+		gmanager = gamemanager.GetComponent<GameManager> ();
 		strcount = Starcount.GetComponent<Starcounter> ();
 
 		// Only this stage's level keeps its saved choice, so its end awards no stage of another level.
-		int level = (gmanger.stagereload - 5) / 5 + 1;
+		int level = (gmanager.stagereload - 5) / 5 + 1;
 		//level 1 stages access
 		stagelvl1access = level == 1 ? PlayerPrefs.GetInt ("lvl1Stgeaccess") : 0;
 		//level 2 stages access
@@ -68,7 +68,7 @@ public class StageManager : MonoBehaviour {
 
 		// This check and the ones below are separate ifs, not an else chain. Start leaves only
 		// this stage's level access value nonzero, so one block runs.
-		if (gmanger.levelended) {
+		if (gmanager.levelended) {
 			
 			//level 1 stage 1 stars
 			if (stagelvl1access == 1) {//changes the menu making new stages accessible
@@ -80,7 +80,7 @@ public class StageManager : MonoBehaviour {
 				// both met wins. For example, with score goals 100, 200, 300 and heart goals 1, 2,
 				// 3, a score of 250 with 3 hearts fails the three-star score goal and earns two
 				// stars.
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar ();
 					// Saves this stage's star count unless three stars are already recorded.
 					oneStarlevel3 ();
@@ -90,10 +90,10 @@ public class StageManager : MonoBehaviour {
 					// it holds the bests from before this run.
 					PlayerPrefs.SetInt("HScore", initialStage2HeartScore);//saves the user highscore
 					PlayerPrefs.SetInt("SScore",initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar ();
 					oneStarlevel2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar ();
 					oneStarlevel1 ();
 				} else {
@@ -102,13 +102,13 @@ public class StageManager : MonoBehaviour {
 				}
 				// Keeps the higher of the stored and the new heart score. For example, a stored 4
 				// with a final 6 stores 6, while a final 3 leaves 4.
-				if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+				if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 					
-					initialStage2HeartScore = gmanger.finalHeartScore;
+					initialStage2HeartScore = gmanager.finalHeartScore;
 
-				}if (gmanger.finalScore>initialStage2Score) {
+				}if (gmanager.finalScore>initialStage2Score) {
 					//saves the users last played stage score
-					initialStage2Score = gmanger.finalScore;
+					initialStage2Score = gmanager.finalScore;
 				}
 
 
@@ -116,16 +116,16 @@ public class StageManager : MonoBehaviour {
 
 
 
-			} else if (!gmanger.levelended) {
+			} else if (!gmanager.levelended) {
 
 			}
 		}
 		//level 1  stage 2 stars
-		if (gmanger.levelended) {
+		if (gmanager.levelended) {
 			// Level 1 stage 2 uses the same tier rules as stage 1 but writes its stars to
 			// "lvlStge2Stars".
 			if(stagelvl1access == 2){
-						if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+						if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 							strcount.ThreeStar();
 					twostagestar3lvl1 ();
 
@@ -134,11 +134,11 @@ public class StageManager : MonoBehaviour {
 					// the stored best is raised only after this write.
 					PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 					PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-						} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+						} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 							strcount.twoStar();
 					twostagestar2lvl1 ();
 
-								} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+								} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 							strcount.Onestar();
 					twondstagestar1lvl1 ();
 						 
@@ -148,123 +148,123 @@ public class StageManager : MonoBehaviour {
 								}
 				// Raised only after the high score write above, so a higher result from this run
 				// shows up in the saved high score only on a later stage end.
-				if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+				if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 					
-					initialStage2HeartScore = gmanger.finalHeartScore;
+					initialStage2HeartScore = gmanager.finalHeartScore;
 					
-				}if (gmanger.finalScore>initialStage2Score) {
+				}if (gmanager.finalScore>initialStage2Score) {
 					//saves the users last played stage score
-					initialStage2Score = gmanger.finalScore;
+					initialStage2Score = gmanager.finalScore;
 				}
 			} 
-		} else if (!gmanger.levelended) {
+		} else if (!gmanager.levelended) {
 			
 		}
 		//level 1 stage 3 stars
-		if (gmanger.levelended) {
+		if (gmanager.levelended) {
 			// Level 1 stage 3 follows the same pattern and saves to "lvlStge3Stars".
 			if(stagelvl1access == 3){
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 					lvl1stage3star3 ();
 
 					PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 					PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 					lvl1stage3star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 					lvl1stage3star1 ();
 				} else {
 					strcount.zeroStar(); 
 					lvl1stage3star0 ();
 				}
-				if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+				if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 					
-					initialStage2HeartScore = gmanger.finalHeartScore;
+					initialStage2HeartScore = gmanager.finalHeartScore;
 					
-				}if (gmanger.finalScore>initialStage2Score) {
+				}if (gmanager.finalScore>initialStage2Score) {
 					//saves the users last played stage score
-					initialStage2Score = gmanger.finalScore;
+					initialStage2Score = gmanager.finalScore;
 				}
 			} 
-		} else if (!gmanger.levelended) {
+		} else if (!gmanager.levelended) {
 			
 		}
 		//level 1 stage 4 stars
-		if (gmanger.levelended && stagelvl1access == 4) {
+		if (gmanager.levelended && stagelvl1access == 4) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl1stage4star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl1stage4star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl1stage4star1 ();
 				} else {
 					strcount.zeroStar(); 
 				lvl1stage4star0 ();
 				}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 
 		//level 1 stage 5 stars
-		if (gmanger.levelended && stagelvl1access == 5) {
+		if (gmanager.levelended && stagelvl1access == 5) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl1stage5star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl1stage5star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl1stage5star1 ();
 				} else {
 					strcount.zeroStar(); 
 				lvl1stage5star0 ();
 				}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 
 		//level 2 stage 1 stars
-		if (gmanger.levelended && stagelvl2access== 1) {
+		if (gmanager.levelended && stagelvl2access== 1) {
 			// Keeps the higher of the saved and the new unlock, so replaying an earlier level never
 			// locks a later one again.
 			PlayerPrefs.SetInt("lvl1access",Mathf.Max(2, PlayerPrefs.GetInt("lvl1access"))); //updates the currently accessable stages
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl2stge1star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl2stge1star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl2stge1star1 ();
 				}
@@ -274,140 +274,140 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); //if score is not met no star shall be unlocked
 				lvl2stge1star0 ();
 				}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 		//level 2 stage 2 stars
-		if (gmanger.levelended && stagelvl2access == 2) {
-			if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+		if (gmanager.levelended && stagelvl2access == 2) {
+			if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 							strcount.ThreeStar();
 				lvl2stge2star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-						} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+						} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 							strcount.twoStar();
 				lvl2stge2star2 ();
-						} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+						} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 							strcount.Onestar();
 				lvl2stge2star1 ();
 						} else {
 							strcount.zeroStar(); 
 				lvl2stge2star0 ();
 						}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 		//level 2 stage 3 stars
-		if (gmanger.levelended && stagelvl2access == 3) {
+		if (gmanager.levelended && stagelvl2access == 3) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl2stge3star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl2stge3star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl2stge3star1 ();
 				} else {
 					strcount.zeroStar(); 
 				lvl2stge3star0 ();
 				}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 		//level 2 stage 4 stars
-		if (gmanger.levelended && stagelvl2access == 4) {
+		if (gmanager.levelended && stagelvl2access == 4) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl2stge4star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl2stge4star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl2stge4star1 ();
 				} else {
 					strcount.zeroStar(); 
 				lvl2stge4star0 ();
 				}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 		//level 2 stage 5 stars
-		if (gmanger.levelended && stagelvl2access == 5) {
+		if (gmanager.levelended && stagelvl2access == 5) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl2stge5star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl2stge5star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl2stge5star1 ();
 				} else {
 					strcount.zeroStar(); 
 				lvl2stge5star0 ();
 				}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 		//level 3 stage 1 stars
-		if (gmanger.levelended && stagelvl3access== 1) {//changes the menu making new stages accessible
+		if (gmanager.levelended && stagelvl3access== 1) {//changes the menu making new stages accessible
 			PlayerPrefs.SetInt("lvl1access",3);
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl3stge1star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge1star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl3stge1star1 ();
 				} else  {
@@ -417,57 +417,57 @@ public class StageManager : MonoBehaviour {
 
 
 
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 
 			} 
 		//level 3 stage 2 stars
-		if (gmanger.levelended && stagelvl3access == 2) {
+		if (gmanager.levelended && stagelvl3access == 2) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl3stge2star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge2star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl3stge2star1 ();
 				} else {
 					strcount.zeroStar(); 
 				lvl3stge2star0 ();
 				}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 		//level 3 stage 3 stars
-		if (gmanger.levelended && stagelvl3access == 3) {
+		if (gmanager.levelended && stagelvl3access == 3) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl3stge3star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge3star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl3stge3star1 ();
 				} else {
@@ -475,28 +475,28 @@ public class StageManager : MonoBehaviour {
 				lvl3stge3star0 ();
 				}
 				
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 		//level 3 stage 4 stars
-		if (gmanger.levelended && stagelvl3access == 4) {
+		if (gmanager.levelended && stagelvl3access == 4) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl3stge4star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge4star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl3stge4star1 ();
 				} else {
@@ -504,41 +504,41 @@ public class StageManager : MonoBehaviour {
 				lvl3stge4star0 ();
 				}
 				
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 		//level 3 stage 5 stars
-		if (gmanger.levelended && stagelvl3access == 5) {
+		if (gmanager.levelended && stagelvl3access == 5) {
 
-				if (gmanger.finalScore >= ScoreGoal3star && gmanger.finalHeartScore>=HeartGoal3star ) {
+				if (gmanager.finalScore >= ScoreGoal3star && gmanager.finalHeartScore>=HeartGoal3star ) {
 					strcount.ThreeStar();
 				lvl3stge5star3 ();
 
 				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
 				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
-				} else if (gmanger.finalScore >= ScoreGoal2star && gmanger.finalHeartScore>=HeartGoal2star) {
+				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge5star2 ();
-				} else if (gmanger.finalScore >= ScoreGoal1star && gmanger.finalHeartScore>=HeartGoal1star ) {
+				} else if (gmanager.finalScore >= ScoreGoal1star && gmanager.finalHeartScore>=HeartGoal1star ) {
 					strcount.Onestar();
 				lvl3stge5star1 ();
 				} else {
 					strcount.zeroStar(); 
 				lvl3stge5star0 ();
 				}
-			if (gmanger.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanger.finalHeartScore;
+				initialStage2HeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanger.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>initialStage2Score) {
 				//saves the users last played stage score
-				initialStage2Score = gmanger.finalScore;
+				initialStage2Score = gmanager.finalScore;
 			}
 			} 
 
