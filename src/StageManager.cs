@@ -38,8 +38,8 @@ public class StageManager : MonoBehaviour {
 	public static int stagelvl5access;
 
 	//current score when changing stages
-	public static int initialStage2Score;
-	public static int initialStage2HeartScore;
+	public static int bestScore;
+	public static int bestHeartScore;
 	// Use this for initialization
 	void Start () {
 		// Both lookups return null if the component is missing, and every frame of Update would
@@ -88,8 +88,8 @@ public class StageManager : MonoBehaviour {
 					// Stage 1 saves only the stored bests, while later stages add the LevelManager
 					// totals. This write comes before the best values are raised further down, so
 					// it holds the bests from before this run.
-					PlayerPrefs.SetInt("HScore", initialStage2HeartScore);//saves the user highscore
-					PlayerPrefs.SetInt("SScore",initialStage2Score );
+					PlayerPrefs.SetInt("HScore", bestHeartScore);//saves the user highscore
+					PlayerPrefs.SetInt("SScore",bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar ();
 					oneStarlevel2 ();
@@ -102,13 +102,13 @@ public class StageManager : MonoBehaviour {
 				}
 				// Keeps the higher of the stored and the new heart score. For example, a stored 4
 				// with a final 6 stores 6, while a final 3 leaves 4.
-				if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+				if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 					
-					initialStage2HeartScore = gmanager.finalHeartScore;
+					bestHeartScore = gmanager.finalHeartScore;
 
-				}if (gmanager.finalScore>initialStage2Score) {
+				}if (gmanager.finalScore>bestScore) {
 					//saves the users last played stage score
-					initialStage2Score = gmanager.finalScore;
+					bestScore = gmanager.finalScore;
 				}
 
 
@@ -132,8 +132,8 @@ public class StageManager : MonoBehaviour {
 					// Writes the LevelManager total plus the stored best as it was before this
 					// run. For example, a HeartScore of 10 and a stored best of 4 write 14, and
 					// the stored best is raised only after this write.
-					PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-					PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+					PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+					PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 						} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 							strcount.twoStar();
 					twostagestar2lvl1 ();
@@ -148,13 +148,13 @@ public class StageManager : MonoBehaviour {
 								}
 				// Raised only after the high score write above, so a higher result from this run
 				// shows up in the saved high score only on a later stage end.
-				if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+				if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 					
-					initialStage2HeartScore = gmanager.finalHeartScore;
+					bestHeartScore = gmanager.finalHeartScore;
 					
-				}if (gmanager.finalScore>initialStage2Score) {
+				}if (gmanager.finalScore>bestScore) {
 					//saves the users last played stage score
-					initialStage2Score = gmanager.finalScore;
+					bestScore = gmanager.finalScore;
 				}
 			} 
 		} else if (!gmanager.levelended) {
@@ -168,8 +168,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 					lvl1stage3star3 ();
 
-					PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-					PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+					PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+					PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 					lvl1stage3star2 ();
@@ -180,13 +180,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); 
 					lvl1stage3star0 ();
 				}
-				if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+				if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 					
-					initialStage2HeartScore = gmanager.finalHeartScore;
+					bestHeartScore = gmanager.finalHeartScore;
 					
-				}if (gmanager.finalScore>initialStage2Score) {
+				}if (gmanager.finalScore>bestScore) {
 					//saves the users last played stage score
-					initialStage2Score = gmanager.finalScore;
+					bestScore = gmanager.finalScore;
 				}
 			} 
 		} else if (!gmanager.levelended) {
@@ -199,8 +199,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl1stage4star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl1stage4star2 ();
@@ -211,13 +211,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); 
 				lvl1stage4star0 ();
 				}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 
@@ -228,8 +228,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl1stage5star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl1stage5star2 ();
@@ -240,13 +240,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); 
 				lvl1stage5star0 ();
 				}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 
@@ -259,8 +259,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl2stge1star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl2stge1star2 ();
@@ -274,13 +274,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); //if score is not met no star shall be unlocked
 				lvl2stge1star0 ();
 				}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 		//level 2 stage 2 stars
@@ -289,8 +289,8 @@ public class StageManager : MonoBehaviour {
 							strcount.ThreeStar();
 				lvl2stge2star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 						} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 							strcount.twoStar();
 				lvl2stge2star2 ();
@@ -301,13 +301,13 @@ public class StageManager : MonoBehaviour {
 							strcount.zeroStar(); 
 				lvl2stge2star0 ();
 						}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 		//level 2 stage 3 stars
@@ -317,8 +317,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl2stge3star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl2stge3star2 ();
@@ -329,13 +329,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); 
 				lvl2stge3star0 ();
 				}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 		//level 2 stage 4 stars
@@ -345,8 +345,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl2stge4star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl2stge4star2 ();
@@ -357,13 +357,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); 
 				lvl2stge4star0 ();
 				}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 		//level 2 stage 5 stars
@@ -373,8 +373,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl2stge5star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl2stge5star2 ();
@@ -385,13 +385,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); 
 				lvl2stge5star0 ();
 				}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 		//level 3 stage 1 stars
@@ -402,8 +402,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl3stge1star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge1star2 ();
@@ -417,13 +417,13 @@ public class StageManager : MonoBehaviour {
 
 
 
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 
 			} 
@@ -434,8 +434,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl3stge2star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge2star2 ();
@@ -446,13 +446,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); 
 				lvl3stge2star0 ();
 				}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 		//level 3 stage 3 stars
@@ -462,8 +462,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl3stge3star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge3star2 ();
@@ -475,13 +475,13 @@ public class StageManager : MonoBehaviour {
 				lvl3stge3star0 ();
 				}
 				
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 		//level 3 stage 4 stars
@@ -491,8 +491,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl3stge4star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge4star2 ();
@@ -504,13 +504,13 @@ public class StageManager : MonoBehaviour {
 				lvl3stge4star0 ();
 				}
 				
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 		//level 3 stage 5 stars
@@ -520,8 +520,8 @@ public class StageManager : MonoBehaviour {
 					strcount.ThreeStar();
 				lvl3stge5star3 ();
 
-				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + initialStage2HeartScore);//saves the user highscore
-				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + initialStage2Score );
+				PlayerPrefs.SetInt("HScore", LevelManager.HeartScore + bestHeartScore);//saves the user highscore
+				PlayerPrefs.SetInt("SScore",LevelManager.Scorescore + bestScore );
 				} else if (gmanager.finalScore >= ScoreGoal2star && gmanager.finalHeartScore>=HeartGoal2star) {
 					strcount.twoStar();
 				lvl3stge5star2 ();
@@ -532,13 +532,13 @@ public class StageManager : MonoBehaviour {
 					strcount.zeroStar(); 
 				lvl3stge5star0 ();
 				}
-			if (gmanager.finalHeartScore>initialStage2HeartScore) {//saves the users last played stage heartscore
+			if (gmanager.finalHeartScore>bestHeartScore) {//saves the users last played stage heartscore
 				
-				initialStage2HeartScore = gmanager.finalHeartScore;
+				bestHeartScore = gmanager.finalHeartScore;
 				
-			}if (gmanager.finalScore>initialStage2Score) {
+			}if (gmanager.finalScore>bestScore) {
 				//saves the users last played stage score
-				initialStage2Score = gmanager.finalScore;
+				bestScore = gmanager.finalScore;
 			}
 			} 
 
