@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The rules that the jobs rest on, related cases grouped.</summary>
+/// <summary>The rules that the parts of the game rest on, related cases grouped.</summary>
 public class RuleTests : Play
 {
 	[Theory]

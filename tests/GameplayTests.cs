@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One short test a job of the plan, acting as a player would through the example's commands.</summary>
-public class JobTests : Play
+/// <summary>One short test for each part of the game, acting as a player would through the example's commands.</summary>
+public class GameplayTests : Play
 {
 	static bool Playing(string name) => Get<AudioSource>(name).isPlaying;
 	static string Text(string name) => Get<Text>(name).text;
